@@ -1,0 +1,12 @@
+using ObleTia.WelnoRex;
+using ObleTia.WelnoRex.Command;
+
+namespace RcLibraryClass
+{
+    /// <summary>
+    /// Concrete type with no members of its own; all behaviour comes from the base class.
+    /// </summary>
+    class ShapeParameterItemClass : ShapeParameterItemBase
+    {
+    }
+}

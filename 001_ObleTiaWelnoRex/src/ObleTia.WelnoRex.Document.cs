@@ -1,5 +1,4 @@
 using System;
-using ObleTia.WelnoRex.Collections;
 
 namespace ObleTia.WelnoRex
 {

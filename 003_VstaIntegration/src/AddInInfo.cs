@@ -1,4 +1,4 @@
-namespace VstaIntegration
+namespace ObleTia.WelnoRex.VstaIntegration
 {
 	/// <summary>
 	/// Holds what discovery read from one plug-in folder plus its run state; Name is replaced by

@@ -9,7 +9,7 @@ using System.Text;
 using System.Xml;
 using System.Xml.XPath;
 
-namespace VstaIntegration
+namespace ObleTia.WelnoRex.VstaIntegration
 {
 	public enum AddInStatus
 	{

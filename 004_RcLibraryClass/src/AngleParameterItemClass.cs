@@ -4,11 +4,7 @@ using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
-using ObleTia.WelnoRex.Navigation;
 using ObleTia.WelnoRex.Command;
-using ObleTia.WelnoRex.Selection;
-using DJ2World;
-using DJ2WorldAdapter;
 using ObleTia.WelnoRex.VstaIntegration;
 using System.Windows.Forms;
 

@@ -6,11 +6,7 @@ using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
-using ObleTia.WelnoRex.Navigation;
 using ObleTia.WelnoRex.Command;
-using ObleTia.WelnoRex.Selection;
-using DJ2World;
-using DJ2WorldAdapter;
 using ObleTia.WelnoRex.VstaIntegration;
 using System.Windows.Forms;
 using CommandBase = DJ2Command.CommandBase;
@@ -21,7 +17,7 @@ internal abstract partial class DoubleParameterItemBase : DoubleParameterItem, I
     public DoubleParameterItemBase() {
     }
 
-    public override ParameterItemType ParameterType { get; }
+    public override ParameterItemType ParameterType { get; } = ParameterItemType.Double;
 
     public override int ID
     {

@@ -5,11 +5,7 @@ using System.ServiceModel.Description;
 using System.ServiceProcess;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
-using ObleTia.WelnoRex.Navigation;
 using ObleTia.WelnoRex.Command;
-using ObleTia.WelnoRex.Selection;
-using DJ2World;
-using DJ2WorldAdapter;
 using ObleTia.WelnoRex.VstaIntegration;
 using System.Windows.Forms;
 using CommandBase = DJ2Command.CommandBase;
@@ -25,7 +21,7 @@ namespace RcLibraryClass {
 	public override ParameterItemType ParameterType
 	{
 		get;
-	}
+	} = ParameterItemType.Integer;
 
 	public override int ID
 	{

@@ -7,11 +7,7 @@ using System.Xml.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
-using ObleTia.WelnoRex.Navigation;
 using ObleTia.WelnoRex.Command;
-using ObleTia.WelnoRex.Selection;
-using DJ2World;
-using DJ2WorldAdapter;
 using ObleTia.WelnoRex.VstaIntegration;
 using System.Drawing;
 using System.Windows.Forms;
@@ -164,7 +160,7 @@ namespace RcLibraryClass
                     }
                 default:
                     {
-                        return ParameterItemType.Invalid;
+                        return ParameterItemType.Nothing;
                     }
             }
         }
@@ -225,7 +221,7 @@ namespace RcLibraryClass
                     {
                         return CommandParameterType.TypeMultiple;
                     }
-                // Unmapped public types, including Invalid, become TypeInvalid, so a round trip of
+                // Unmapped public types, including Nothing, become TypeInvalid, so a round trip of
                 // an unknown value stays invalid.
                 default:
                     {

@@ -49,7 +49,7 @@ namespace RcLibraryClass
         public override ObleTia.WelnoRex.Command.ParameterItemType ParameterType
         {
             get;
-        }
+        } = ObleTia.WelnoRex.Command.ParameterItemType.PointList;
         public override string Name
         {
             get;

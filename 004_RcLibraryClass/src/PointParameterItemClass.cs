@@ -3,11 +3,7 @@ using System.ServiceModel.Description;
 using System.ServiceProcess;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Geometry;
-using ObleTia.WelnoRex.Navigation;
 using ObleTia.WelnoRex.Command;
-using ObleTia.WelnoRex.Selection;
-using DJ2World;
-using DJ2WorldAdapter;
 using ObleTia.WelnoRex.VstaIntegration;
 using System.Windows.Forms;
 

@@ -49,7 +49,7 @@ namespace RcLibraryClass
         public override ObleTia.WelnoRex.Command.ParameterItemType ParameterType
         {
             get;
-        }
+        } = ObleTia.WelnoRex.Command.ParameterItemType.ShapeGroup;
         public override string Name
         {
             get;

@@ -3,7 +3,7 @@ using ObleTia.WelnoRex;
 
 namespace RcLibraryClass
 {
-    class SummaryInfoClass : ObleTia.WelnoRex.SummaryInfo
+    partial class SummaryInfoClass : ObleTia.WelnoRex.SummaryInfo
     {
         protected DocumentClass doc;
         protected CustomPropertyCollectionClass customProperties;

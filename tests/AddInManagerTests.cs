@@ -27,10 +27,11 @@ namespace Tests
         {
             string sample = Path.Combine(SourceFolder(), "..", "examples", "SampleAddIn", "bin", "AddIns", "SampleAddIn");
             Directory.CreateDirectory(Path.Combine(root, "SampleAddIn"));
-            foreach (string file in Directory.GetFiles(sample))
+            foreach (string file in Directory.GetFiles(sample).Where(f => !f.EndsWith(".xml")))
             {
                 File.Copy(file, Path.Combine(root, "SampleAddIn", Path.GetFileName(file)));
             }
+            WriteOptions("SampleAddIn", 1);
             Directory.CreateDirectory(Path.Combine(root, "Empty"));
 
             string library = typeof(Application).Assembly.Location;
@@ -59,13 +60,16 @@ namespace Tests
 
         void AddIn(string name, string source, int? loadBehavior, params string[] references)
         {
-            string folder = Directory.CreateDirectory(Path.Combine(root, name)).FullName;
-            Compile(Path.Combine(folder, name + ".dll"), source, references);
+            Directory.CreateDirectory(Path.Combine(root, name));
+            Compile(Path.Combine(root, name, name + ".dll"), source, references);
             if (loadBehavior != null)
             {
-                File.WriteAllText(Path.Combine(folder, name + ".config.xml"), $"<WelnoRexAddIn><LoadBehavior>{loadBehavior}</LoadBehavior></WelnoRexAddIn>");
+                WriteOptions(name, loadBehavior.Value);
             }
         }
+
+        void WriteOptions(string name, int loadBehavior) =>
+            File.WriteAllText(Path.Combine(root, name, name + ".config.xml"), $"<WelnoRexAddIn><LoadBehavior>{loadBehavior}</LoadBehavior></WelnoRexAddIn>");
 
         AddInInfo Find(string name) => manager.AddInList.Single(a => a.Name == name);
 

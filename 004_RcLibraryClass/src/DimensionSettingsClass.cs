@@ -2,11 +2,7 @@ namespace RcLibraryClass
 {
     partial class DimensionSettingsBase
     {
-        public unsafe Draw2dDocument* GetNativeDrawDocument()
-        {
-            if (doc == null) return null;
-            return doc.GetNativeDrawDocument();
-        }
+        public unsafe Draw2dDocument* GetNativeDrawDocument() => DocumentClass.GetNativeDrawDocument(doc);
 
         public virtual unsafe void UpdateNativeSetting(FeatureSettingBase* setting, Draw2dDocument* drawDocument)
         {

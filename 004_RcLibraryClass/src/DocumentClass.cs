@@ -36,6 +36,14 @@ namespace RcLibraryClass
             return Module1.GetDrawDocument(nativeDocument);
         }
 
+        /// <summary>
+        /// The native draw document of a wrapper's document, or null once it is gone.
+        /// </summary>
+        public static Draw2dDocument* GetNativeDrawDocument(DocumentClass doc)
+        {
+            return doc == null ? null : doc.GetNativeDrawDocument();
+        }
+
         public void EnsureObject()
         {
             if (nativeDocument == null) throw new ObjectDisposedException("");

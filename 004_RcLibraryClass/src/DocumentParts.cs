@@ -18,11 +18,7 @@ namespace RcLibraryClass
             return this[IndexOfColorNumber(colorNumber)];
         }
 
-        public unsafe Draw2dDocument* GetNativeDrawDocument()
-        {
-            if (doc == null) return null;
-            return doc.GetNativeDrawDocument();
-        }
+        public unsafe Draw2dDocument* GetNativeDrawDocument() => DocumentClass.GetNativeDrawDocument(doc);
     }
 
     partial class CustomHatchClass
@@ -33,20 +29,12 @@ namespace RcLibraryClass
             set { EnsureObject(); Module1.SetHatchPatternName(GetNativeHatchPattern(), value); }
         }
 
-        public unsafe Draw2dDocument* GetNativeDrawDocument()
-        {
-            if (doc == null) return null;
-            return doc.GetNativeDrawDocument();
-        }
+        public unsafe Draw2dDocument* GetNativeDrawDocument() => DocumentClass.GetNativeDrawDocument(doc);
     }
 
     partial class CustomHatchCollectionClass
     {
-        public unsafe Draw2dDocument* GetNativeDrawDocument()
-        {
-            if (doc == null) return null;
-            return doc.GetNativeDrawDocument();
-        }
+        public unsafe Draw2dDocument* GetNativeDrawDocument() => DocumentClass.GetNativeDrawDocument(doc);
     }
 
     partial class CustomPropertyCollectionClass

@@ -21,7 +21,7 @@ namespace RcLibraryClass
 
         public unsafe Feature2dBase* GetNativeFeature()
         {
-            Draw2dDocument* nativeDrawDocument = doc == null ? null : doc.GetNativeDrawDocument();
+            Draw2dDocument* nativeDrawDocument = DocumentClass.GetNativeDrawDocument(doc);
             if (nativeDrawDocument == null) return null;
             return Module1.GetFeature(nativeDrawDocument, featureNumber);
         }

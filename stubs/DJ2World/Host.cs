@@ -46,8 +46,12 @@ public static unsafe partial class Module1
     public static void AddCustomProperty(CDJ2Doc* doc, string name, string value) =>
         NativeObject.Of<NativeDocument>(doc).Properties.Items.Add(new KeyValuePair<string, string>(name, value));
 
-    public static void SetFeatureSetting(Draw2dDocument* d, FeatureSettingType type, int color, int linetype, int linewidth) =>
+    public static void SetFeatureSetting(Draw2dDocument* d, FeatureSettingType type, int color, int linetype, int linewidth)
+    {
+        Setting old;
+        if (Draw(d).Settings.TryGetValue(type, out old)) old.Free();
         Draw(d).Settings[type] = new Setting { Color = color, Linetype = linetype, Linewidth = linewidth };
+    }
 
     public static void AddStyle(Draw2dDocument* d, FeatureSettingType type, string name, int color, int linetype, int linewidth)
     {

@@ -33,7 +33,6 @@ namespace RcLibraryClass
         public unsafe Command AddCommand(string uniqueName, string name)
         {
             EnsureObject();
-            if (uniqueName == null) throw new ArgumentNullException();
             if (commandList.ContainsKey(uniqueName)) throw new ArgumentException();
             CommandClass command = new CommandClass(Module1.CreateCommand(uniqueName, name));
             commandList.Add(uniqueName, command);

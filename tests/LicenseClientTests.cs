@@ -62,7 +62,6 @@ namespace Tests
             Assert.Equal(new[] { "ILicenseClient", "ILicenseClientSettings" }, service.Host.Description.Endpoints.Select(e => e.Contract.Name).OrderBy(n => n));
             Assert.True(service.Timer.Enabled);
 
-            service.SetLicense("401234", "secret", "");
             var host = service.Host;
             service.Stop();
             Assert.Null(service.LicenseInfo);
@@ -100,7 +99,6 @@ namespace Tests
             Assert.Equal(LicenseStatus.InvalidLicense, fault.Detail.Status);
             Assert.Equal("Ann", client.GetUserInfo().UserName);
 
-            service.SetLicense("401234", "secret", "");
             client.SetUserInfo("Bob", "Roads", false, "", "");
             Assert.Null(client.GetLicenseInfo());
             Assert.Equal(LicenseStatus.Release, client.GetLicenseStatus());

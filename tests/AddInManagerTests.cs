@@ -76,6 +76,10 @@ namespace Tests
         [Fact]
         public void ConnectListsEachAddInWithItsDetailsAndLoadBehavior()
         {
+            string other = Path.Combine(root, "Other");
+            Directory.CreateDirectory(Path.Combine(other, "Broken"));
+            File.WriteAllText(Path.Combine(other, "Broken", "Broken.dll"), "not an assembly");
+            manager.AddInPaths.Insert(0, other);
             manager.Connect(application);
 
             Assert.Equal(new[] { "Idle", "NoEntry", "NoLibrary", "OldLibrary", "SampleAddIn" }, manager.AddInList.Select(a => a.Name).OrderBy(n => n));

@@ -178,8 +178,9 @@ namespace ObleTia.WelnoRex.VstaIntegration
             bool ret = true;
             foreach (AddInInfo item in addInList)
             {
-                // Only the value 1 starts a plug-in; any other number is treated as off.
-                if (item.LoadBehavior == 1)
+                // Only the value 1 starts a plug-in; any other number is treated as off. A plug-in
+                // that is already running is left as it is.
+                if (item.LoadBehavior == 1 && !item.Loaded)
                 {
                     if (!LoadAddIn(appDomain, item))
                     {
@@ -247,8 +248,16 @@ namespace ObleTia.WelnoRex.VstaIntegration
                     AddInInfo addIn = new AddInInfo() { Name = name, Location = dllFile };
 
                     // アセンブリ情報を取得
-                    addIn.Name = AssemblyName.GetAssemblyName(dllFile).Name;
-                    addIn.Version = AssemblyName.GetAssemblyName(dllFile).Version;
+                    try
+                    {
+                        addIn.Name = AssemblyName.GetAssemblyName(dllFile).Name;
+                        addIn.Version = AssemblyName.GetAssemblyName(dllFile).Version;
+                    }
+                    catch (BadImageFormatException)
+                    {
+                        // A DLL that is not a managed assembly is no plug-in; the search goes on.
+                        continue;
+                    }
                     addIn.LastWriteTime = File.GetLastWriteTime(dllFile);
                     FileVersionInfo info = FileVersionInfo.GetVersionInfo(dllFile);
                     addIn.Description = info.FileDescription;
@@ -369,8 +378,7 @@ namespace ObleTia.WelnoRex.VstaIntegration
             {
                 return false;
             }
-            // A second load of a running plug-in reports false, which LoadAddIns treats as a
-            // failure.
+            // A second load of a running plug-in reports false; LoadAddIns skips running plug-ins.
             if (addInInfo.Loaded)
             {
                 return false; // すでにロードしている場合は何もせず戻る

@@ -81,7 +81,7 @@ internal abstract partial class AngleParameterItemBase : AngleParameterItem, IPa
     public unsafe virtual DJ2Command.ParameterItemBase* GetNativeParameterItem() {
         CommandBase* nativeCommand = GetNativeCommand();
         // Without a native command there is no native item, so null is returned.
-        if (nativeCommand == (void*)0)
+        if (nativeCommand == null)
             return null;
         return Module1.zxc(nativeCommand, paramID);
     }

@@ -27,8 +27,7 @@ namespace RcLibraryClass
 				NativePoint2d* ptr = Module1.akpt((Circle2dFeature*)GetNativeFeature());
 				// The point is built from the two native accessors in this order; swapping them
 				// would swap the coordinates.
-				Point2d result = new Point2d(Module1.akih(ptr), Module1.akif(ptr));
-				return result;
+				return new Point2d(Module1.akih(ptr), Module1.akif(ptr));
 			}
 		}
 

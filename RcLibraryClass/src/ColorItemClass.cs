@@ -40,18 +40,8 @@ internal partial class ColorItemClass : ColorItem {
         get
         {
             EnsureObject();
-            int num = colorNumber;
-            bool result;
             // Numbers 1 through 16 count as system colours, and their RGB value cannot be changed.
-            if (num >= 1 && num <= 16)
-            {
-                result = true;
-            }
-            else
-            {
-                result = false;
-            }
-            return result;
+            return colorNumber >= 1 && colorNumber <= 16;
         }
     }
 
@@ -64,8 +54,7 @@ internal partial class ColorItemClass : ColorItem {
         [return : MarshalAs(UnmanagedType.U1)]
         get
         {
-            bool result = colorNumber == 0;
-            return result;
+            return colorNumber == 0;
         }
     }
 
@@ -101,14 +90,14 @@ internal partial class ColorItemClass : ColorItem {
     /// </summary>
     public override byte R => (byte)RGB;
 
-    public override byte G => (byte)((uint)RGB >> 8);
+    public override byte G => (byte)(RGB >> 8);
 
     public override byte B => (byte)(RGB >> 16);
 
     public unsafe ColorFeatureTable* GetNativeColorTable() {
         Draw2dDocument* nativeDrawDocument = GetNativeDrawDocument();
         // Returns null instead of dereferencing when the document is already released.
-        if (nativeDrawDocument == (void*)0)
+        if (nativeDrawDocument == null)
             return null;
         return Module1.akyo(nativeDrawDocument);
     }
@@ -117,7 +106,7 @@ internal partial class ColorItemClass : ColorItem {
     /// A released native document makes every member throw ObjectDisposedException.
     /// </summary>
     protected unsafe void EnsureObject() {
-        if (GetNativeDrawDocument() == (void*)0)
+        if (GetNativeDrawDocument() == null)
             throw new ObjectDisposedException("");
     }
 

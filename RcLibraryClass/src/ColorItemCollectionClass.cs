@@ -90,7 +90,7 @@ internal partial class ColorItemCollectionClass : ColorItemCollection {
 
     public unsafe ColorFeatureTable* GetNativeColorTable() {
         Draw2dDocument* nativeDrawDocument = GetNativeDrawDocument();
-        if (nativeDrawDocument == (void*)0)
+        if (nativeDrawDocument == null)
             return null;
         return Module1.akyo(nativeDrawDocument);
     }

@@ -23,8 +23,7 @@ namespace RcLibraryClass
         override public ObleTia.WelnoRex.Command.Command Add(string uniqueName, string name)
         {
             EnsureObject();
-            ObleTia.WelnoRex.Command.Command item = commandMgr.AddCommand(uniqueName, name);
-            return item;
+            return commandMgr.AddCommand(uniqueName, name);
         }
 
         /// <summary>

@@ -85,7 +85,7 @@ internal abstract partial class CommandParameterItemBase : ParameterItem, IParam
     /// </summary>
     public unsafe virtual DJ2Command.ParameterItemBase* GetNativeParameterItem() {
         CommandBase* nativeCommand = GetNativeCommand();
-        if (nativeCommand == (void*)0)
+        if (nativeCommand == null)
             return null;
         return Module1.zxc(nativeCommand, paramID);
     }

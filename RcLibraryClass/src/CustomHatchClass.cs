@@ -10,12 +10,12 @@ namespace RcLibraryClass
         protected int hatchId;
 
         /// <summary>
-        /// componentId is stored as the hatch ID and used to look up the pattern on every access.
+        /// The hatch ID is kept and used to look up the pattern on every access.
         /// </summary>
-        public CustomHatchClass(DocumentClass doc, int componentId)
+        public CustomHatchClass(DocumentClass doc, int hatchId)
         {
             this.doc = doc;
-            this.hatchId = componentId;
+            this.hatchId = hatchId;
         }
 
         override public int ID
@@ -30,8 +30,7 @@ namespace RcLibraryClass
             {
                 EnsureObject();
                 // Any nonzero native result counts as in use.
-                bool r = Module1.anmk(GetNativeDrawDocument(), hatchId) != 0;
-                return r;
+                return Module1.anmk(GetNativeDrawDocument(), hatchId) != 0;
             }
         }
 

@@ -80,12 +80,12 @@ namespace RcLibraryClass
         }
 
         /// <summary>
-        /// Returns 0 here; subclasses are expected to override it so that Styles and
+        /// Returns Invalid here; subclasses are expected to override it so that Styles and
         /// GetNativeSetting select their own kind.
         /// </summary>
         virtual public FeatureSettingType GetSettingType()
         {
-            return 0;
+            return FeatureSettingType.Invalid;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -93,15 +93,13 @@ namespace RcLibraryClass
         {
             // Exactly one of IsDocumentSettings and IsStyleSettings is true, and both depend only
             // on whether style is null.
-            bool r = style == null;
-            return r;
+            return style == null;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         virtual public bool IsStyleSettings()
         {
-            bool r = style != null;
-            return r;
+            return style != null;
         }
 
         /// <summary>

@@ -81,7 +81,7 @@ internal abstract partial class DoubleParameterItemBase : DoubleParameterItem, I
     public unsafe virtual DJ2Command.ParameterItemBase* GetNativeParameterItem() {
         CommandBase* nativeCommand = GetNativeCommand();
         // Null is returned instead of querying a missing native command.
-        if (nativeCommand == (void*)0)
+        if (nativeCommand == null)
             return null;
         return Module1.zxc(nativeCommand, paramID);
     }

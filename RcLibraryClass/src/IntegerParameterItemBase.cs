@@ -90,13 +90,13 @@ namespace RcLibraryClass {
 
 	public unsafe virtual DJ2Command.ParameterItemBase* GetNativeParameterItem()
 	{
-		CommandBase* ptr = GetNativeCommand();
+		CommandBase* nativeCommand = GetNativeCommand();
 		// A missing native command gives null here instead of a native lookup.
-		if (ptr == null)
+		if (nativeCommand == null)
 		{
 			return null;
 		}
-		return Module1.zxc(ptr, paramID);
+		return Module1.zxc(nativeCommand, paramID);
 	}
 
 	public virtual void SetCommandParameterItem(CommandClass command, [MarshalAs(UnmanagedType.I4)] int paramID)

@@ -82,7 +82,7 @@ internal abstract partial class LengthParameterItemBase : LengthParameterItem, I
     public unsafe virtual DJ2Command.ParameterItemBase* GetNativeParameterItem() {
         CommandBase* nativeCommand = GetNativeCommand();
         // Null is returned when the command's native object is gone.
-        if (nativeCommand == (void*)0)
+        if (nativeCommand == null)
             return null;
         return Module1.zxc(nativeCommand, paramID);
     }

@@ -19,8 +19,8 @@ namespace RcLibraryClass
         /// </summary>
         protected int paramID;
         /// <summary>
-        /// Stays 0 after SetCommandParameterItem; only SetMultipleParameterItem stores a real type
-        /// here.
+        /// Stays TypeInvalid after SetCommandParameterItem; only SetMultipleParameterItem stores a real
+        /// type here.
         /// </summary>
         protected DJ2Command.CommandParameterType multipleParamType;
 
@@ -92,7 +92,7 @@ namespace RcLibraryClass
         {
             this.command = command;
             this.paramID = paramID;
-            this.multipleParamType = 0;
+            this.multipleParamType = DJ2Command.CommandParameterType.TypeInvalid;
             paramClassType = IParameterItemClassAdaptor.ParameterItemClassType.Command;
         }
         /// <summary>

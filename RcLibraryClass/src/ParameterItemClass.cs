@@ -47,7 +47,7 @@ namespace RcLibraryClass
             {
                 return null;
             }
-            ((IParameterItemClassAdaptor)(object)parameterItem).SetCommandParameterItem(command, paramID);
+            ((IParameterItemClassAdaptor)parameterItem).SetCommandParameterItem(command, paramID);
             return parameterItem;
         }
 

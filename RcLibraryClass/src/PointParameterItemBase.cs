@@ -83,7 +83,7 @@ internal abstract partial class PointParameterItemBase : PointParameterItem , IP
     public unsafe virtual DJ2Command.ParameterItemBase* GetNativeParameterItem() {
         CommandBase* nativeCommand = GetNativeCommand();
         // A command with no native object yields null instead of a native lookup.
-        if (nativeCommand == (void*)0)
+        if (nativeCommand == null)
             return null;
         return Module1.zxc(nativeCommand, paramID);
     }

@@ -34,9 +34,7 @@ namespace RcLibraryClass
         unsafe public CDJ2Doc* GetNativeDocument()
         {
             if (doc == null) return null;
-            CDJ2Doc* nativeDocument = doc.GetNativeDocument();
-            if (nativeDocument == null) return null;
-            return nativeDocument;
+            return doc.GetNativeDocument();
         }
 
         unsafe public DJ2DocumentProperties* GetNativeDocumentProperties()

@@ -316,10 +316,10 @@ namespace ObleTia.WelnoRex.VstaIntegration
                     XPathNavigator loadBehaviorNav = addInOptionsNav.SelectSingleNode("LoadBehavior");
                     if (loadBehaviorNav != null)
                     {
-                        string loadBehaviorName = loadBehaviorNav.InnerXml;
+                        string loadBehaviorText = loadBehaviorNav.InnerXml;
                         // A value that is not an integer throws and is swallowed, leaving
                         // LoadBehavior at 0.
-                        addIn.LoadBehavior = Convert.ToInt32(loadBehaviorName);
+                        addIn.LoadBehavior = Convert.ToInt32(loadBehaviorText);
                     }
                 }
             }
@@ -394,8 +394,7 @@ namespace ObleTia.WelnoRex.VstaIntegration
                 return false;
             }
 
-            AddInStatus status;
-            status = CheckReferencedAssembly(assem);
+            AddInStatus status = CheckReferencedAssembly(assem);
 
 			// 特殊文字の置き換え ' ' を '_' に置き換える
 			string tnamespace = addInInfo.Name;
@@ -438,9 +437,7 @@ namespace ObleTia.WelnoRex.VstaIntegration
         {
             try
             {
-                Type[] tt = assem.GetTypes();
-
-                foreach (Type t in tt)
+                foreach (Type t in assem.GetTypes())
                 {
                     // Only a public, non-abstract class in the namespace named after the assembly
                     // is used; the first one deriving from ApplicationEntryPoint wins.
@@ -496,10 +493,8 @@ namespace ObleTia.WelnoRex.VstaIntegration
 
                     // PDB
                     {
-                        StringBuilder optPdbFilePath = null;
-
                         // 260 characters matches the usual Windows path limit.
-                        optPdbFilePath = new StringBuilder(260);
+                        StringBuilder optPdbFilePath = new StringBuilder(260);
 
                         int rc = GetDebugPdbFilePath(addInPath, optPdbFilePath, (uint)optPdbFilePath.Capacity);
                         // A zero result means no PDB path was found, and the assembly loads
@@ -549,11 +544,9 @@ namespace ObleTia.WelnoRex.VstaIntegration
             AddInStatus result = AddInStatus.LoadError;
             try
             {
-                AssemblyName[] an = assem.GetReferencedAssemblies();
-                foreach (AssemblyName item in an)
+                foreach (AssemblyName item in assem.GetReferencedAssemblies())
                 {
                     string name = item.Name;
-                    Version version = item.Version;
                     // The first matching reference decides; v7 is the only one that lets the
                     // plug-in start.
                     if (name == "ObleTia.WelnoRex.Library.v7")

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 using System.ServiceModel;
 using System.ServiceProcess;
 using System.Xml.Serialization;
@@ -51,7 +50,6 @@ internal partial class ColorItemClass : ColorItem {
     /// </summary>
     public override bool IsLayerColor
     {
-        [return : MarshalAs(UnmanagedType.U1)]
         get
         {
             return colorNumber == 0;

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 using System.ServiceModel;
 using System.ServiceProcess;
 using System.Xml.Serialization;
@@ -30,11 +29,11 @@ internal abstract partial class CommandParameterItemBase : ParameterItem, IParam
 
     public override string Description { get; set; }
 
-    public override bool Enabled { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
+    public override bool Enabled { get; set; }
 
-    public override bool IsEmpty { [return: MarshalAs(UnmanagedType.U1)] get; }
+    public override bool IsEmpty { get; }
 
-    public override bool IsOptional { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
+    public override bool IsOptional { get; set; }
 
     /// <summary>
     /// The save mode is written to the native item, then the command window is refreshed at this

@@ -1,6 +1,5 @@
 using System;
 using ObleTia.WelnoRex;
-using System.Runtime.InteropServices;
 
 namespace RcLibraryClass
 {
@@ -25,7 +24,6 @@ namespace RcLibraryClass
 
         unsafe public override bool IsInUse
         {
-            [return: MarshalAs(UnmanagedType.U1)]
             get
             {
                 EnsureObject();

@@ -1,6 +1,5 @@
 using System;
 using ObleTia.WelnoRex;
-using System.Runtime.InteropServices;
 
 namespace RcLibraryClass
 {
@@ -88,7 +87,6 @@ namespace RcLibraryClass
             return FeatureSettingType.Invalid;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         virtual public bool IsDocumentSettings()
         {
             // Exactly one of IsDocumentSettings and IsStyleSettings is true, and both depend only
@@ -96,7 +94,6 @@ namespace RcLibraryClass
             return style == null;
         }
 
-        [return: MarshalAs(UnmanagedType.U1)]
         virtual public bool IsStyleSettings()
         {
             return style != null;

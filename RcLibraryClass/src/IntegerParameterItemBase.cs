@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.ServiceProcess;
@@ -46,23 +45,18 @@ namespace RcLibraryClass {
 
 	public override bool Enabled
 	{
-		[return : MarshalAs(UnmanagedType.U1)]
 		get;
-		[param : MarshalAs(UnmanagedType.U1)]
 		set;
 	}
 
 	public override bool IsEmpty
 	{
-		[return : MarshalAs(UnmanagedType.U1)]
 		get;
 	}
 
 	public override bool IsOptional
 	{
-		[return : MarshalAs(UnmanagedType.U1)]
 		get;
-		[param : MarshalAs(UnmanagedType.U1)]
 		set;
 	}
 
@@ -99,7 +93,7 @@ namespace RcLibraryClass {
 		return Module1.zxc(nativeCommand, paramID);
 	}
 
-	public virtual void SetCommandParameterItem(CommandClass command, [MarshalAs(UnmanagedType.I4)] int paramID)
+	public virtual void SetCommandParameterItem(CommandClass command, int paramID)
 	{
 		this.command = command;
 		this.paramID = paramID;
@@ -108,7 +102,7 @@ namespace RcLibraryClass {
 		paramClassType = IParameterItemClassAdaptor.ParameterItemClassType.Command;
 	}
 
-	public virtual void SetMultipleParameterItem(CommandClass command, [MarshalAs(UnmanagedType.I4)] int paramID, [MarshalAs(UnmanagedType.I4)] CommandParameterType paramType)
+	public virtual void SetMultipleParameterItem(CommandClass command, int paramID, CommandParameterType paramType)
 	{
 		this.command = command;
 		this.paramID = paramID;

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 using System.ServiceModel;
 using System.ServiceProcess;
 using System.Xml.Serialization;
@@ -32,11 +31,11 @@ internal abstract partial class LengthParameterItemBase : LengthParameterItem, I
 
     public override string Description { get; set; }
 
-    public override bool Enabled { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
+    public override bool Enabled { get; set; }
 
-    public override bool IsEmpty { [return: MarshalAs(UnmanagedType.U1)] get; }
+    public override bool IsEmpty { get; }
 
-    public override bool IsOptional { [return: MarshalAs(UnmanagedType.U1)] get; [param: MarshalAs(UnmanagedType.U1)] set; }
+    public override bool IsOptional { get; set; }
 
     public override unsafe ParameterValueSaveMode ValueSaveMode
     {

@@ -1,4 +1,3 @@
-using System.Runtime.InteropServices;
 using System.ServiceModel;
 using System.ServiceProcess;
 using System.Xml.Serialization;
@@ -80,7 +79,7 @@ internal abstract class ShapeClassBase : vz {
     public override double StartParameter { get; }
     public override double EndParameter { get; }
 
-    public override bool IsPeriodic { [return: MarshalAs(UnmanagedType.U1)] get; }
+    public override bool IsPeriodic { get; }
 
     public override double Period { get; }
 }

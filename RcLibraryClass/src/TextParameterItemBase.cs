@@ -1,7 +1,6 @@
 using System;
 using ObleTia.WelnoRex;
 using ObleTia.WelnoRex.Command;
-using System.Runtime.InteropServices;
 
 namespace RcLibraryClass
 {
@@ -64,23 +63,18 @@ namespace RcLibraryClass
 
         public override bool Enabled
         {
-            [return: MarshalAs(UnmanagedType.U1)]
             get;
-            [param: MarshalAs(UnmanagedType.U1)]
             set;
         }
 
         public override bool IsEmpty
         {
-            [return: MarshalAs(UnmanagedType.U1)]
             get;
         }
 
         public override bool IsOptional
         {
-            [return: MarshalAs(UnmanagedType.U1)]
             get;
-            [param: MarshalAs(UnmanagedType.U1)]
             set;
         }
 
